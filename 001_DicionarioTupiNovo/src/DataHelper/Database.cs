@@ -198,9 +198,7 @@ namespace DicionarioTupiNovo.DataHelper
             AddPalavra("G", "Guarani(1)", " raça indígena do interior da América do Sul tropical, habitante desde o Centro Oeste brasileiro até o norte da Argentina, pertencente à grande nação tupi-guarani.");
             AddPalavra("G", "Guarani (2)", " grupo lingüístico pertencente ao grande ramo tupi-guarani, porém mais característico dos indígenas do centro da América do Sul.");
             AddPalavra("G", "Guaratinguetá", " reunião de pássaros brancos.");
-            // The first argument decides which letter list an entry appears in, whatever the word
-            // itself begins with.
-            AddPalavra("G", "I", "água – pequeno – fino – delgado – magroGuariní, 'guerreiro, lutador.");
+            AddPalavra("I", "I", "água – pequeno – fino – delgado – magroGuariní, 'guerreiro, lutador.");
             AddPalavra("I", "Iacamim", " acamim (jacamim).");
             AddPalavra("I", "Iaé (kamaiurá)", " lua – aamo (xavante) – airequecê.");
             AddPalavra("I", "Iandé", " a constelação Orion.");

@@ -53,11 +53,10 @@ namespace DicionarioTupiNovo.Pages
         {
             var keyword = MainSearchBar.Text;
 
-            // Only the word is lowercased, and the typed keyword is compared as is, so an
-            // uppercase letter typed in the search matches no word; the description is compared
+            // The word is compared ignoring case on both sides; the description is compared
             // case-sensitively. Palavras is null until the load finishes.
             ListaPalavra.ItemsSource = 
-                Palavras.Where(obj => obj.palavra.ToLower().Contains(keyword) 
+                Palavras.Where(obj => obj.palavra.ToLower().Contains(keyword.ToLower()) 
                 || obj.desc_palavra.Contains(keyword));
         }
 
