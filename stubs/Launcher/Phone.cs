@@ -17,6 +17,9 @@ namespace Launcher
     {
         readonly MainThread mainThread = new MainThread();
 
+        // Thread pool threads that are busy before the app does anything (a test host's own, say).
+        readonly int busyBefore = Enumerable.Range(0, 5).Min(_ => { Thread.Sleep(2); return BusyThreads(); });
+
         // The alert that the app shows, until it is answered.
         public AlertArguments Alert { get; private set; }
 
@@ -24,19 +27,17 @@ namespace Launcher
             ? navigation.CurrentPage
             : Application.Current.MainPage;
 
-        // Starts the launcher activity as Android does, on this thread as the main thread, and
-        // waits until the app's start-up work is done.
+        // Starts the launcher activity as Android does, and waits until the app's start-up work
+        // is done.
         public void Start()
         {
-            SynchronizationContext.SetSynchronizationContext(mainThread);
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) => Alert = alert);
-            new MainActivity().PerformCreate(null);
-            Settle();
+            Run(() => new MainActivity().PerformCreate(null));
         }
 
         // A button of the current page, or an answer to the open alert.
-        public void Press(string text)
+        public void Press(string text) => Run(() =>
         {
             if (Alert != null && (text == Alert.Accept || text == Alert.Cancel))
             {
@@ -50,15 +51,13 @@ namespace Launcher
                     ?? throw new ArgumentException($"no button \"{text}\" here");
                 button.SendClicked();
             }
-            Settle();
-        }
+        });
 
         public void Search(string text)
         {
             var searchBar = Current.Descendants().OfType<SearchBar>().FirstOrDefault()
                 ?? throw new ArgumentException("no search bar here");
-            searchBar.Text = text;
-            Settle();
+            Run(() => searchBar.Text = text);
         }
 
         // Taps row number (from 1) of the current page's list.
@@ -68,25 +67,38 @@ namespace Launcher
                 ?? throw new ArgumentException("no list here");
             if (row < 1 || row > list.TemplatedItems.Count)
                 throw new ArgumentException($"no row {row} here");
-            list.NotifyRowTapped(row - 1, null);
-            Settle();
+            Run(() => list.NotifyRowTapped(row - 1, null));
         }
 
-        public void Back()
+        public void Back() => Run(() => Application.Current.MainPage.SendBackButtonPressed());
+
+        public void Settle() => Run(() => { });
+
+        // Runs a touch on this thread as the phone's main thread, then what is sent to the main
+        // thread until the app is idle: nothing left for the main thread and nothing running in
+        // the thread pool (database work, its inserts included).
+        void Run(Action touch)
         {
-            Application.Current.MainPage.SendBackButtonPressed();
-            Settle();
+            var previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(mainThread);
+            try
+            {
+                touch();
+                WaitUntilIdle();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
         }
 
-        // Runs what is sent to the main thread until the app is idle: nothing left for the main
-        // thread and nothing running in the thread pool (database work, its inserts included).
-        public void Settle()
+        void WaitUntilIdle()
         {
             var deadline = DateTime.UtcNow.AddSeconds(60);
             while (true)
             {
                 mainThread.RunPending();
-                if (ThreadPoolIdle() && mainThread.IsEmpty)
+                if (ThreadPool.PendingWorkItemCount == 0 && BusyThreads() <= busyBefore && mainThread.IsEmpty)
                     return;
                 if (DateTime.UtcNow > deadline)
                     throw new TimeoutException("the app did not settle");
@@ -94,12 +106,11 @@ namespace Launcher
             }
         }
 
-        static bool ThreadPoolIdle()
+        static int BusyThreads()
         {
             ThreadPool.GetAvailableThreads(out var available, out _);
             ThreadPool.GetMaxThreads(out var max, out _);
-            var ownThread = Thread.CurrentThread.IsThreadPoolThread ? 1 : 0;
-            return ThreadPool.PendingWorkItemCount == 0 && max - available <= ownThread;
+            return max - available;
         }
 
         // The current page as text: title, labels, buttons in brackets, the search bar, the list's
