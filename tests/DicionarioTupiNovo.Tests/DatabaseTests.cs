@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using DicionarioTupiNovo.DataHelper;
+using Launcher;
+using SQLite;
+using Xunit;
+
+namespace DicionarioTupiNovo.Tests
+{
+    // Database's public calls, on a file of the test's own, once the constructor's fill is done.
+    public class DatabaseTests
+    {
+        readonly Phone phone = new Phone();
+        readonly Database banco = new Database(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db3"));
+
+        public DatabaseTests()
+        {
+            phone.Settle();
+        }
+
+        [Fact]
+        public async Task AddedWordIsListedUnderItsLetterSorted()
+        {
+            var antes = (await banco.GetListaPalavrasAll()).Count;
+
+            await banco.AddPalavra("B", "Bacaba", " palmeira");
+
+            Assert.Equal(antes + 1, (await banco.GetListaPalavrasAll()).Count);
+            var letra = (await banco.GetListaPalavrasLetra("B")).Select(p => p.palavra).ToList();
+            Assert.Contains("Bacaba", letra);
+            Assert.Equal(letra.OrderBy(p => p, StringComparer.Ordinal), letra);
+        }
+
+        [Fact]
+        public async Task FindsByIdAndGivesNullForAMissingOne()
+        {
+            Assert.Equal(1, (await banco.GetListaPalavrasID(1)).idpalavra);
+            Assert.Null(await banco.GetListaPalavrasID(100000));
+        }
+
+        [Fact]
+        public async Task ChecaDadosIsTrueOnceRowsAreIn()
+        {
+            Assert.True(await banco.ChecaDados());
+        }
+
+        [Fact]
+        public async Task DropaBancoDropsTheTableAndASecondDropThrows()
+        {
+            await banco.DropaBanco();
+
+            await Assert.ThrowsAsync<SQLiteException>(() => banco.GetListaPalavrasAll());
+            await Assert.ThrowsAsync<SQLiteException>(() => banco.DropaBanco());
+        }
+    }
+}
