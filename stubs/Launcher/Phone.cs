@@ -134,7 +134,7 @@ namespace Launcher
                     screen.AppendLine(string.Join(" ", buttons));
                     buttons.Clear();
                 }
-                if (element is Label label && !(label.Parent is ViewCell) && Ancestor<ListView>(label) == null)
+                if (element is Label label)
                     screen.AppendLine(label.Text);
                 else if (element is SearchBar searchBar)
                     screen.AppendLine($"search: {searchBar.Text}");
@@ -158,14 +158,6 @@ namespace Launcher
             }
             if (number == 0)
                 screen.AppendLine("(no rows)");
-        }
-
-        static T Ancestor<T>(Element element) where T : Element
-        {
-            for (var parent = element.Parent; parent != null; parent = parent.Parent)
-                if (parent is T found)
-                    return found;
-            return null;
         }
 
         // The phone's main thread: what is posted to it waits until the phone runs it.
