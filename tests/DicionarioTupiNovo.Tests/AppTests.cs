@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using DicionarioTupiNovo;
 using DicionarioTupiNovo.Models;
 using DicionarioTupiNovo.Pages;
@@ -28,13 +29,6 @@ namespace DicionarioTupiNovo.Tests
 
         string Rotulo() => phone.Current.Descendants().OfType<Label>().First(l => l.Parent is StackLayout).Text;
 
-        // The test thread is the phone's main thread, so the app's awaits come back to it.
-        T Resultado<T>(System.Threading.Tasks.Task<T> tarefa)
-        {
-            phone.Settle();
-            return tarefa.Result;
-        }
-
         string Saida(Action acao)
         {
             var anterior = Console.Out;
@@ -54,13 +48,13 @@ namespace DicionarioTupiNovo.Tests
         }
 
         [Fact]
-        public void LetterShowsItsWordsSorted()
+        public async Task LetterShowsItsWordsSorted()
         {
             phone.Press("B");
 
             Assert.Equal("Letra B", phone.Current.Title);
             Assert.Equal("B", Rotulo());
-            var esperadas = Resultado(App.Database.GetListaPalavrasLetra("B")).Select(p => p.palavra);
+            var esperadas = (await App.Database.GetListaPalavrasLetra("B")).Select(p => p.palavra);
             Assert.Equal(esperadas, Lista().Select(p => p.palavra));
             Assert.Equal(3, Lista().Length);
             Assert.All(Lista(), p => Assert.Equal("B", p.letra));
@@ -86,11 +80,11 @@ namespace DicionarioTupiNovo.Tests
         }
 
         [Fact]
-        public void SearchListsEveryWordAndNarrowsByWordOrMeaning()
+        public async Task SearchListsEveryWordAndNarrowsByWordOrMeaning()
         {
             phone.Press("Pesquisar");
             Assert.Equal("Pesquisar palavras", Rotulo());
-            Assert.Equal(Resultado(App.Database.GetListaPalavrasAll()).Count, Lista().Length);
+            Assert.Equal((await App.Database.GetListaPalavrasAll()).Count, Lista().Length);
 
             phone.Search("aba");
             Assert.NotEmpty(Lista());
@@ -143,13 +137,13 @@ namespace DicionarioTupiNovo.Tests
         }
 
         [Fact]
-        public void SecondStartListsEachWordOnce()
+        public async Task SecondStartListsEachWordOnce()
         {
-            var primeira = Resultado(App.Database.GetListaPalavrasAll()).Count;
+            var primeira = (await App.Database.GetListaPalavrasAll()).Count;
 
             new Phone().Start();
 
-            Assert.Equal(primeira, Resultado(App.Database.GetListaPalavrasAll()).Count);
+            Assert.Equal(primeira, (await App.Database.GetListaPalavrasAll()).Count);
         }
     }
 }
