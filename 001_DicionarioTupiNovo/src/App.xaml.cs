@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using DicionarioTupiNovo.DataHelper;
-using DicionarioTupiNovo.Models;
-using SQLite;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -21,12 +19,6 @@ namespace DicionarioTupiNovo
             InitializeComponent();
 
             var caminho = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Palavras.db3");
-            // The Database constructor fills the table every time it is built, so the table of
-            // the last start is dropped first and each word is listed once.
-            using (var conexao = new SQLiteConnection(caminho))
-            {
-                conexao.DropTable<Palavras>();
-            }
             Database = new Database(caminho);
 
             MainPage = new NavigationPage(new MainPage());

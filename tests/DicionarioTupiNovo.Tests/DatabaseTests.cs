@@ -3,21 +3,24 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using DicionarioTupiNovo.DataHelper;
-using Launcher;
+using DicionarioTupiNovo.Models;
 using SQLite;
 using Xunit;
 
 namespace DicionarioTupiNovo.Tests
 {
-    // Database's public calls, on a file of the test's own, once the constructor's fill is done.
+    // Database's public calls, on a file of the test's own, right after the constructor returns.
     public class DatabaseTests
     {
-        readonly Phone phone = new Phone();
         readonly Database banco = new Database(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db3"));
 
-        public DatabaseTests()
+        [Fact]
+        public void ConstructorReturnsWithEveryWordIn()
         {
-            phone.Settle();
+            var caminho = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db3");
+            new Database(caminho);
+
+            Assert.Equal(325, new SQLiteConnection(caminho).Table<Palavras>().Count());
         }
 
         [Fact]

@@ -20,23 +20,30 @@ namespace DicionarioTupiNovo.DataHelper
         private readonly SQLiteAsyncConnection _database;
 
         /// <summary>
+        /// The inserts that AddPalavra has queued, so the constructor can wait for its fill.
+        /// </summary>
+        private readonly List<Task> _insercoes = new List<Task>();
+
+        /// <summary>
         /// Does blocking I/O through Wait. Calling it on a UI thread stalls that thread until the
-        /// table exists.
+        /// table exists and is filled.
         /// </summary>
         public Database(string dbPath)
         {
             // The connection opens the file at dbPath. A missing file is created when the
             // connection opens.
             _database = new SQLiteAsyncConnection(dbPath);
+            // The table of an earlier start is dropped first, so the fill below lists each word
+            // once.
+            _database.DropTableAsync<Palavras>().Wait();
             // Blocks until the table exists, so the inserts below never target a missing table. A
             // failure surfaces here as an AggregateException wrapping the SQLite error, not as the
             // SQLite exception itself.
             _database.CreateTableAsync<Palavras>().Wait();
 
-            // These calls are not awaited. Each one only queues an insert on the async connection,
-            // so the constructor can return while rows are still being written. A query issued
-            // right after construction may see only part of the list, and ChecaDados can return
-            // true as soon as the first row lands.
+            // Each call queues an insert on the async connection, and the constructor waits for
+            // them all at its end, so a query issued after construction sees the whole list. A
+            // failed insert surfaces there as an AggregateException.
             AddPalavra("A", "Aaru", "Espécie de bolo preparado com um tatu moqueado, triturado em pilão e misturado com farinha de mandioca.");
             AddPalavra("A", "Aba", "avá – auá – ava – abá – homem – gente – pessoa – ser humano – índio.");
             AddPalavra("A", "Ababá", "tribo indígena tupi-guarani que habitava as cabeceiras do rio Corumbiara (MT).");
@@ -369,9 +376,10 @@ namespace DicionarioTupiNovo.DataHelper
             AddPalavra("Y", "Yara", " deusa das águas – mãe d’água – senhora – iara – lenda da mulher que mora no fundo dos rios");
             AddPalavra("Y", "yasaí", " açaí – fruta que chora – fronta de onde sai líquido – coquinho pequeno amarronzado, que dá em cachos no açaizeiro (palmeira com o tronco de pequeno diâmetro e folhas finas, que também produz palmito)");
             AddPalavra("Y", "yawara", "jaguar – cão – cachorro – lobo – gato – onça – jaguaracambé");
+            Task.WaitAll(_insercoes.ToArray());
         }
         /// <summary>
-        /// Returns the insert task so callers can await it. The constructor discards these tasks.
+        /// Returns the insert task so callers can await it. The constructor waits for these tasks.
         /// </summary>
         public Task AddPalavra(string letra, string palavra, string des_palavra)
         {
@@ -385,7 +393,9 @@ namespace DicionarioTupiNovo.DataHelper
             };
             // The task completes once the row is written. Failures appear only to a caller that
             // awaits or observes this task.
-            return _database.InsertAsync(album);
+            var insercao = _database.InsertAsync(album);
+            _insercoes.Add(insercao);
+            return insercao;
         }
 
         /// <summary>
@@ -419,8 +429,7 @@ namespace DicionarioTupiNovo.DataHelper
         }
 
         /// <summary>
-        /// Tells the caller whether any entry is readable yet. The result can change while the
-        /// constructor's queued inserts are still running.
+        /// Tells the caller whether any entry is readable yet.
         /// </summary>
         public async Task<bool> ChecaDados()
         {
