@@ -77,7 +77,7 @@ namespace Launcher
         // Runs a touch on this thread as the phone's main thread, then what is sent to the main
         // thread until the app is idle: nothing left for the main thread and nothing running in
         // the thread pool (database work, its inserts included).
-        void Run(Action touch)
+        public void Run(Action touch)
         {
             var previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(mainThread);

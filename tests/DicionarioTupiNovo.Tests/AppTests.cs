@@ -106,6 +106,18 @@ namespace DicionarioTupiNovo.Tests
         }
 
         [Fact]
+        public void TypingBeforeTheWordsLoadThenListsThem()
+        {
+            phone.Run(() =>
+            {
+                phone.Current.Descendants().OfType<Button>().First(b => b.Text == "A").SendClicked();
+                phone.Current.Descendants().OfType<SearchBar>().Single().Text = "Abaré";
+            });
+
+            Assert.Contains(Lista(), p => p.palavra == "Abaré");
+        }
+
+        [Fact]
         public void TappingAWordOffersThePronunciation()
         {
             phone.Press("A");

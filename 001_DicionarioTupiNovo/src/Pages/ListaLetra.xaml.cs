@@ -10,7 +10,7 @@ namespace DicionarioTupiNovo.Pages
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ListaLetra : ContentPage
     {
-        public IList<Palavras> Palavras { get; set; }
+        public IList<Palavras> Palavras { get; set; } = new List<Palavras>();
 
         public ListaLetra(string letra)
         {
@@ -54,7 +54,7 @@ namespace DicionarioTupiNovo.Pages
             var keyword = MainSearchBar.Text;
 
             // The word is compared ignoring case on both sides; the description is compared
-            // case-sensitively. Palavras is null until the load finishes.
+            // case-sensitively. Palavras is empty until the load finishes.
             ListaPalavra.ItemsSource = 
                 Palavras.Where(obj => obj.palavra.ToLower().Contains(keyword.ToLower()) 
                 || obj.desc_palavra.Contains(keyword));
