@@ -16,9 +16,19 @@ namespace DicionarioTupiNovo
 		{
 			InitializeComponent();
 
-			// The interstitial is requested once, when the home page is built, so an ad can
-			// already be loaded by the first button press. The handlers below only show it and
-			// never load it again.
+			// The first interstitial is requested when the home page is built, so an ad can
+			// already be loaded by the first button press. The handlers below only show it, and
+			// OnDisappearing loads the next one.
+			MarcTron.Plugin.CrossMTAdmob.Current.LoadInterstitial("ca-app-pub-0000000000000000/INTERSTITIAL_AD_UNIT_ID");
+		}
+
+		/// <summary>
+		/// An interstitial is shown once, so the one that a button showed is replaced while its
+		/// page covers this one.
+		/// </summary>
+		protected override void OnDisappearing()
+		{
+			base.OnDisappearing();
 			MarcTron.Plugin.CrossMTAdmob.Current.LoadInterstitial("ca-app-pub-0000000000000000/INTERSTITIAL_AD_UNIT_ID");
 		}
 

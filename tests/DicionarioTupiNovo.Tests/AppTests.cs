@@ -17,6 +17,7 @@ namespace DicionarioTupiNovo.Tests
     public class AppTests
     {
         const string LojaSemAnuncios = "https://play.google.com/store/apps/details?id=com.example.dicionario_tupigaurani";
+        const string Anuncio = "(shows an interstitial ad)";
 
         readonly Phone phone = new Phone();
 
@@ -146,6 +147,14 @@ namespace DicionarioTupiNovo.Tests
 
             var botao = phone.Current.Descendants().OfType<Button>().Single().Text;
             Assert.Contains(LojaSemAnuncios, Saida(() => phone.Press(botao)));
+        }
+
+        [Fact]
+        public void EveryButtonShowsAnInterstitialBeforeItsPage()
+        {
+            Assert.Contains(Anuncio, Saida(() => phone.Press("A")));
+            phone.Back();
+            Assert.Contains(Anuncio, Saida(() => phone.Press("Conheça a versão sem Anuncios")));
         }
 
         [Fact]
