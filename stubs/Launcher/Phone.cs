@@ -72,11 +72,9 @@ namespace Launcher
 
         public void Back() => Run(() => Application.Current.MainPage.SendBackButtonPressed());
 
-        public void Settle() => Run(() => { });
-
         // Runs a touch on this thread as the phone's main thread, then what is sent to the main
         // thread until the app is idle: nothing left for the main thread and nothing running in
-        // the thread pool (database work, its inserts included).
+        // the thread pool (database work).
         public void Run(Action touch)
         {
             var previous = SynchronizationContext.Current;

@@ -12,15 +12,20 @@ namespace DicionarioTupiNovo.Tests
     // Database's public calls, on a file of the test's own, right after the constructor returns.
     public class DatabaseTests
     {
-        readonly Database banco = new Database(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db3"));
+        readonly string caminho = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db3");
+        readonly Database banco;
+
+        public DatabaseTests()
+        {
+            banco = new Database(caminho);
+        }
 
         [Fact]
         public void ConstructorReturnsWithEveryWordIn()
         {
-            var caminho = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db3");
-            new Database(caminho);
+            using var conexao = new SQLiteConnection(caminho);
 
-            Assert.Equal(325, new SQLiteConnection(caminho).Table<Palavras>().Count());
+            Assert.Equal(325, conexao.Table<Palavras>().Count());
         }
 
         [Fact]
