@@ -383,9 +383,9 @@ namespace DicionarioTupiNovo.DataHelper
         /// </summary>
         public Task AddPalavra(string letra, string palavra, string des_palavra)
         {
-            // Named album, but it holds one dictionary entry. Only letra, palavra and desc_palavra
-            // are set, so idpalavra is left at its default for the insert to fill in.
-            var album = new Palavras
+            // Only letra, palavra and desc_palavra are set, so idpalavra is left at its default for
+            // the insert to fill in.
+            var entrada = new Palavras
             {
                 letra = letra,
                 palavra = palavra,
@@ -393,7 +393,7 @@ namespace DicionarioTupiNovo.DataHelper
             };
             // The task completes once the row is written. Failures appear only to a caller that
             // awaits or observes this task.
-            var insercao = _database.InsertAsync(album);
+            var insercao = _database.InsertAsync(entrada);
             _insercoes.Add(insercao);
             return insercao;
         }
