@@ -424,8 +424,7 @@ namespace DicionarioTupiNovo.DataHelper
         {
             // Loads every row and then takes the first match in memory. The cost grows with the
             // table size even though at most one row is returned.
-            var id = (await _database.Table<Palavras>().ToListAsync()).Where(a => a.idpalavra == idpalavra).FirstOrDefault();
-            return id;
+            return (await _database.Table<Palavras>().ToListAsync()).Where(a => a.idpalavra == idpalavra).FirstOrDefault();
         }
 
         /// <summary>
@@ -435,15 +434,15 @@ namespace DicionarioTupiNovo.DataHelper
         {
             // Reads at most one row, so the check costs the same however large the table is. An
             // empty table gives null.
-            var id = await _database.Table<Palavras>().FirstOrDefaultAsync();
+            var palavra = await _database.Table<Palavras>().FirstOrDefaultAsync();
 
             // Returns true only when a row exists and that row's id is at least 1. An empty table,
             // or a first row with an id of 0 or below, returns false.
-            if (id != null && id.idpalavra >= 1)
+            if (palavra != null && palavra.idpalavra >= 1)
             {
                 return true;
             }
-            else { return false; };
+            else { return false; }
         }
         /// <summary>
         /// After this runs, the table no longer exists. Queries through this instance then fail
