@@ -60,7 +60,7 @@ namespace DicionarioTupiNovo.Pages
                 || obj.desc_palavra.Contains(keyword));
         }
 
-        private async void ListModalidade_ItemTapped(object sender, ItemTappedEventArgs e)
+        private async void ListaPalavra_ItemTapped(object sender, ItemTappedEventArgs e)
         {
             if(await DisplayAlert("Ouvir pronúncia", "Este recurso é exclusivo da versão pro, além deste e outros recursos exclusivos a versão pro não contém anuncios, gostaria de conhecer?", "Sim", "Não"))
             {
